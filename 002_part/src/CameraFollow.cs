@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CameraFollow : MonoBehaviour {
+
+    public bool activarseButton;
+}
