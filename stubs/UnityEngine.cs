@@ -19,7 +19,8 @@ namespace UnityEngine
     {
         public bool activeSelf = true;
         public string tag = "Untagged";
-        public GameObject(string name = "GameObject") { this.name = name; }
+        public GameObject() : this("GameObject") { }
+        public GameObject(string name) { this.name = name; }
         public void SetActive(bool value) { activeSelf = value; }
     }
 

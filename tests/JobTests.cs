@@ -1,0 +1,244 @@
+using System.Globalization;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine's stand-in is shared static state: one test at a time, each from clean PlayerPrefs.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class JobTests
+{
+    public JobTests() { PlayerPrefs.DeleteAll(); }
+
+    static void Idioma(string cultura) { CultureInfo.CurrentUICulture = new CultureInfo(cultura); }
+
+    // Instructions screen
+
+    [Fact]
+    public void Instrucciones_en_espanol()
+    {
+        Idioma("es-ES");
+        var pantalla = Scene.Load<IdiomaInstrucion>();
+        pantalla.SendMessage("Start");
+        Assert.Equal("PRESIONE \nPARA \nVOLTEAR", pantalla.instruccionIzquierda.text);
+        Assert.Equal("MANTENER \nPRESIONADO \nY SOLTAR", pantalla.instruccionDerecha.text);
+        Assert.Same(pantalla.spanish1, pantalla.Presionar.sprite);
+        Assert.Same(pantalla.spanish1, pantalla.MantenerPresionado.sprite);
+    }
+
+    [Fact]
+    public void Instrucciones_en_portugues_con_el_sprite_espanol()
+    {
+        Idioma("pt-BR");
+        var pantalla = Scene.Load<IdiomaInstrucion>();
+        pantalla.SendMessage("Start");
+        Assert.Equal("PRESSIONE \nPARA \nVIRAR", pantalla.instruccionIzquierda.text);
+        Assert.Equal("SEGURE \nE \nSOLTE", pantalla.instruccionDerecha.text);
+        Assert.Same(pantalla.spanish1, pantalla.Presionar.sprite);
+        Assert.Same(pantalla.spanish1, pantalla.MantenerPresionado.sprite);
+    }
+
+    [Fact]
+    public void Otro_idioma_deja_lo_que_puso_la_escena()
+    {
+        Idioma("fr-FR");
+        var pantalla = Scene.Load<IdiomaInstrucion>();
+        var nivel = Scene.Load<IdiomaNivel1>();
+        var escena = new Sprite();
+        pantalla.instruccionIzquierda.text = "escena";
+        pantalla.Presionar.sprite = escena;
+        nivel.m_Image.sprite = escena;
+        pantalla.SendMessage("Start");
+        nivel.SendMessage("Start");
+        Assert.Equal("escena", pantalla.instruccionIzquierda.text);
+        Assert.Same(escena, pantalla.Presionar.sprite);
+        Assert.Same(escena, nivel.m_Image.sprite);
+    }
+
+    // Level art by language
+
+    [Fact]
+    public void Nivel_en_espanol()
+    {
+        Idioma("es-ES");
+        var nivel = Scene.Load<IdiomaNivel1>();
+        nivel.SendMessage("Start");
+        Assert.Same(nivel.espanish, nivel.m_Image.sprite);
+        Assert.Same(nivel.espanish, nivel.m_Image2.sprite);
+        Assert.Same(nivel.CompraSpanish, nivel.m_ImageCompra.sprite);
+        Assert.Same(nivel.TextSpanish, nivel.TextoEnergia.sprite);
+        Assert.Same(nivel.TextGratisEspanish, nivel.TextGratisRevivir.sprite);
+        Assert.Same(nivel.BtnRevivirSpanish, nivel.BtnRevivir.sprite);
+    }
+
+    [Theory]
+    [InlineData("ja-JP")]
+    [InlineData("de-DE")]
+    public void Japones_y_aleman_cambian_solo_cuatro_imagenes(string cultura)
+    {
+        Idioma(cultura);
+        var nivel = Scene.Load<IdiomaNivel1>();
+        nivel.SendMessage("Start");
+        Assert.Same(nivel.english, nivel.m_Image.sprite);
+        Assert.Same(nivel.english, nivel.m_Image2.sprite);
+        Assert.Same(nivel.CompraEnglish, nivel.m_ImageCompra.sprite);
+        Assert.Same(nivel.TextEnglish, nivel.TextoEnergia.sprite);
+        Assert.Null(nivel.TextGratisRevivir.sprite);
+        Assert.Null(nivel.BtnRevivir.sprite);
+    }
+
+    // HUD
+
+    [Fact]
+    public void Informacion_muestra_energia_y_corazones()
+    {
+        PlayerPrefs.SetInt("energia", 7);
+        PlayerPrefs.SetInt("corazon", 3);
+        var hud = Scene.Load<Informacion>();
+        hud.Energiaa.SetActive(false);
+        hud.SendMessage("Start");
+        Assert.Equal(0, PlayerPrefs.GetInt("infinito", -1));
+        hud.SendMessage("Update");
+        Assert.Equal("7", hud.Energia.text);
+        Assert.Equal("3", hud.Corazones.text);
+        Assert.True(hud.Energiaa.activeSelf);
+        Assert.False(hud.IconoInfinito.activeSelf);
+    }
+
+    [Theory]
+    [InlineData(1, true)]
+    [InlineData(2, false)]
+    public void Infinito_1_muestra_el_icono_y_otro_valor_no_cambia_nada(int infinito, bool icono)
+    {
+        PlayerPrefs.SetInt("infinito", infinito);
+        var hud = Scene.Load<Informacion>();
+        hud.Energiaa.SetActive(false);
+        hud.IconoInfinito.SetActive(false);
+        hud.SendMessage("Start");
+        hud.SendMessage("Update");
+        Assert.Equal(icono, hud.IconoInfinito.activeSelf);
+        Assert.False(hud.Energiaa.activeSelf);
+    }
+
+    // Level complete
+
+    static LevelCompleteActivado Meta(int win, int epica)
+    {
+        PlayerPrefs.SetInt("win", win);
+        PlayerPrefs.SetInt("nivel1", epica);
+        PlayerPrefs.SetInt("corazon", 5);
+        var meta = Scene.Load<LevelCompleteActivado>();
+        meta.nivel = "nivel1";
+        meta.EWActivarNivel = "epica1";
+        meta.DesactivarNivel = 1;
+        foreach (var oculto in new[] { meta.MenuUI, meta.Regalo, meta.Vida, meta.TextoLevelComplete, meta.TextoEpicWin })
+            oculto.SetActive(false);
+        meta.SendMessage("Start");
+        return meta;
+    }
+
+    static GameObject Toca(LevelCompleteActivado meta, string tag)
+    {
+        var objeto = new GameObject { tag = tag };
+        meta.SendMessage("OnTriggerEnter2D", new Collider2D { gameObject = objeto });
+        return objeto;
+    }
+
+    [Fact]
+    public void Primera_vez_premia_y_muestra_regalo_vida_y_menu()
+    {
+        var meta = Meta(0, 0);
+        Assert.False(meta.LevelComplete.activeSelf);
+        var jugador = Toca(meta, "Player");
+        Assert.True(meta.LevelComplete.activeSelf);
+        Assert.True(meta.TextoLevelComplete.activeSelf);
+        Assert.False(meta.TextoEpicWin.activeSelf);
+        Assert.Equal(Color.white, meta.spriteRayo.color);
+        Assert.Equal(0, PlayerPrefs.GetInt("epica1"));
+        Assert.Equal(100f, meta.scoreManager.scoreCount);
+        Assert.False(meta.CameraFollow.activarseButton);
+        Assert.False(jugador.activeSelf);
+        Assert.Equal(1, PlayerPrefs.GetInt("win"));
+        Assert.Equal(15, PlayerPrefs.GetInt("corazon"));
+        Assert.Equal(1, PlayerPrefs.GetInt("btnTutorial"));
+        Time.Frame(1.1f);
+        Assert.False(meta.Regalo.activeSelf);
+        Time.Frame(0.1f);
+        Assert.True(meta.Regalo.activeSelf);
+        Time.Frame(0.3f);
+        Assert.False(meta.Vida.activeSelf);
+        Time.Frame(0.1f);
+        Assert.True(meta.Vida.activeSelf);
+        Time.Frame(1.6f);
+        Assert.False(meta.MenuUI.activeSelf);
+        Time.Frame(0.1f);
+        Assert.True(meta.MenuUI.activeSelf);
+        Assert.False(meta.Vida.activeSelf);
+        Assert.False(meta.Regalo.activeSelf);
+    }
+
+    [Fact]
+    public void Repetir_el_nivel_muestra_el_menu_a_los_2_3_s_sin_premios()
+    {
+        var meta = Meta(1, 0);
+        var jugador = Toca(meta, "Player");
+        Assert.True(meta.LevelComplete.activeSelf);
+        Assert.True(jugador.activeSelf);
+        Assert.Equal(5, PlayerPrefs.GetInt("corazon"));
+        Assert.Equal(0, PlayerPrefs.GetInt("btnTutorial"));
+        Time.Frame(2.2f);
+        Assert.False(meta.MenuUI.activeSelf);
+        Time.Frame(0.1f);
+        Assert.True(meta.MenuUI.activeSelf);
+        Assert.False(meta.Regalo.activeSelf);
+        Assert.False(meta.Vida.activeSelf);
+    }
+
+    [Fact]
+    public void Epic_win_con_rayo_rojo()
+    {
+        var meta = Meta(1, 1);
+        Toca(meta, "Player");
+        Assert.True(meta.TextoEpicWin.activeSelf);
+        Assert.False(meta.TextoLevelComplete.activeSelf);
+        Assert.Equal(Color.red, meta.spriteRayo.color);
+        Assert.Equal(1, PlayerPrefs.GetInt("epica1"));
+    }
+
+    [Fact]
+    public void Solo_cuenta_el_jugador()
+    {
+        var meta = Meta(0, 0);
+        var roca = Toca(meta, "Untagged");
+        Time.Frame(4f);
+        Assert.False(meta.LevelComplete.activeSelf);
+        Assert.False(meta.MenuUI.activeSelf);
+        Assert.True(roca.activeSelf);
+        Assert.Equal(0f, meta.scoreManager.scoreCount);
+        Assert.Equal(0, PlayerPrefs.GetInt("win"));
+    }
+
+    // Death screen
+
+    [Fact]
+    public void Muerte_guarda_el_nuevo_record_y_muestra_el_anterior()
+    {
+        PlayerPrefs.SetInt("score", 150);
+        PlayerPrefs.SetInt("highscore", 100);
+        var muerte = Scene.Load<ScoreDeath>();
+        muerte.SendMessage("Start");
+        Assert.Equal("Score: 150", muerte.score.text);
+        Assert.Equal("High Score: 100", muerte.high.text);
+        Assert.Equal(150, PlayerPrefs.GetInt("highscore"));
+    }
+
+    [Fact]
+    public void Un_empate_no_se_guarda()
+    {
+        File.Delete("PlayerPrefs.txt");
+        PlayerPrefs.SetInt("score", 100);
+        PlayerPrefs.SetInt("highscore", 100);
+        Scene.Load<ScoreDeath>().SendMessage("Start");
+        Assert.False(File.Exists("PlayerPrefs.txt"));
+    }
+}
