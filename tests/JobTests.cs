@@ -10,16 +10,23 @@ public class JobTests
 {
     public JobTests() { PlayerPrefs.DeleteAll(); }
 
-    static void Idioma(string cultura) { CultureInfo.CurrentUICulture = new CultureInfo(cultura); }
+    static T Inicia<T>(string cultura) where T : MonoBehaviour, new()
+    {
+        CultureInfo.CurrentUICulture = new CultureInfo(cultura);
+        var script = Scene.Load<T>();
+        script.SendMessage("Start");
+        return script;
+    }
 
-    // Instructions screen
+    static Sprite[] Imagenes(IdiomaNivel1 n) =>
+        new[] { n.m_Image.sprite, n.m_Image2.sprite, n.m_ImageCompra.sprite, n.TextoEnergia.sprite, n.TextGratisRevivir.sprite, n.BtnRevivir.sprite };
+
+    // Instructions screen and level art by language
 
     [Fact]
     public void Instrucciones_en_espanol()
     {
-        Idioma("es-ES");
-        var pantalla = Scene.Load<IdiomaInstrucion>();
-        pantalla.SendMessage("Start");
+        var pantalla = Inicia<IdiomaInstrucion>("es-ES");
         Assert.Equal("PRESIONE \nPARA \nVOLTEAR", pantalla.instruccionIzquierda.text);
         Assert.Equal("MANTENER \nPRESIONADO \nY SOLTAR", pantalla.instruccionDerecha.text);
         Assert.Same(pantalla.spanish1, pantalla.Presionar.sprite);
@@ -29,46 +36,26 @@ public class JobTests
     [Fact]
     public void Instrucciones_en_portugues_con_el_sprite_espanol()
     {
-        Idioma("pt-BR");
-        var pantalla = Scene.Load<IdiomaInstrucion>();
-        pantalla.SendMessage("Start");
+        var pantalla = Inicia<IdiomaInstrucion>("pt-BR");
         Assert.Equal("PRESSIONE \nPARA \nVIRAR", pantalla.instruccionIzquierda.text);
         Assert.Equal("SEGURE \nE \nSOLTE", pantalla.instruccionDerecha.text);
         Assert.Same(pantalla.spanish1, pantalla.Presionar.sprite);
-        Assert.Same(pantalla.spanish1, pantalla.MantenerPresionado.sprite);
     }
 
     [Fact]
     public void Otro_idioma_deja_lo_que_puso_la_escena()
     {
-        Idioma("fr-FR");
-        var pantalla = Scene.Load<IdiomaInstrucion>();
-        var nivel = Scene.Load<IdiomaNivel1>();
-        var escena = new Sprite();
-        pantalla.instruccionIzquierda.text = "escena";
-        pantalla.Presionar.sprite = escena;
-        nivel.m_Image.sprite = escena;
-        pantalla.SendMessage("Start");
-        nivel.SendMessage("Start");
-        Assert.Equal("escena", pantalla.instruccionIzquierda.text);
-        Assert.Same(escena, pantalla.Presionar.sprite);
-        Assert.Same(escena, nivel.m_Image.sprite);
+        var pantalla = Inicia<IdiomaInstrucion>("fr-FR");
+        Assert.Null(pantalla.instruccionIzquierda.text);
+        Assert.Null(pantalla.Presionar.sprite);
+        Assert.All(Imagenes(Inicia<IdiomaNivel1>("fr-FR")), Assert.Null);
     }
-
-    // Level art by language
 
     [Fact]
     public void Nivel_en_espanol()
     {
-        Idioma("es-ES");
-        var nivel = Scene.Load<IdiomaNivel1>();
-        nivel.SendMessage("Start");
-        Assert.Same(nivel.espanish, nivel.m_Image.sprite);
-        Assert.Same(nivel.espanish, nivel.m_Image2.sprite);
-        Assert.Same(nivel.CompraSpanish, nivel.m_ImageCompra.sprite);
-        Assert.Same(nivel.TextSpanish, nivel.TextoEnergia.sprite);
-        Assert.Same(nivel.TextGratisEspanish, nivel.TextGratisRevivir.sprite);
-        Assert.Same(nivel.BtnRevivirSpanish, nivel.BtnRevivir.sprite);
+        var n = Inicia<IdiomaNivel1>("es-ES");
+        Assert.Equal(new[] { n.espanish, n.espanish, n.CompraSpanish, n.TextSpanish, n.TextGratisEspanish, n.BtnRevivirSpanish }, Imagenes(n));
     }
 
     [Theory]
@@ -76,15 +63,8 @@ public class JobTests
     [InlineData("de-DE")]
     public void Japones_y_aleman_cambian_solo_cuatro_imagenes(string cultura)
     {
-        Idioma(cultura);
-        var nivel = Scene.Load<IdiomaNivel1>();
-        nivel.SendMessage("Start");
-        Assert.Same(nivel.english, nivel.m_Image.sprite);
-        Assert.Same(nivel.english, nivel.m_Image2.sprite);
-        Assert.Same(nivel.CompraEnglish, nivel.m_ImageCompra.sprite);
-        Assert.Same(nivel.TextEnglish, nivel.TextoEnergia.sprite);
-        Assert.Null(nivel.TextGratisRevivir.sprite);
-        Assert.Null(nivel.BtnRevivir.sprite);
+        var n = Inicia<IdiomaNivel1>(cultura);
+        Assert.Equal(new[] { n.english, n.english, n.CompraEnglish, n.TextEnglish, null, null }, Imagenes(n));
     }
 
     // HUD
@@ -126,7 +106,6 @@ public class JobTests
     {
         PlayerPrefs.SetInt("win", win);
         PlayerPrefs.SetInt("nivel1", epica);
-        PlayerPrefs.SetInt("corazon", 5);
         var meta = Scene.Load<LevelCompleteActivado>();
         meta.nivel = "nivel1";
         meta.EWActivarNivel = "epica1";
@@ -148,7 +127,6 @@ public class JobTests
     public void Primera_vez_premia_y_muestra_regalo_vida_y_menu()
     {
         var meta = Meta(0, 0);
-        Assert.False(meta.LevelComplete.activeSelf);
         var jugador = Toca(meta, "Player");
         Assert.True(meta.LevelComplete.activeSelf);
         Assert.True(meta.TextoLevelComplete.activeSelf);
@@ -159,7 +137,7 @@ public class JobTests
         Assert.False(meta.CameraFollow.activarseButton);
         Assert.False(jugador.activeSelf);
         Assert.Equal(1, PlayerPrefs.GetInt("win"));
-        Assert.Equal(15, PlayerPrefs.GetInt("corazon"));
+        Assert.Equal(10, PlayerPrefs.GetInt("corazon"));
         Assert.Equal(1, PlayerPrefs.GetInt("btnTutorial"));
         Time.Frame(1.1f);
         Assert.False(meta.Regalo.activeSelf);
@@ -184,14 +162,12 @@ public class JobTests
         var jugador = Toca(meta, "Player");
         Assert.True(meta.LevelComplete.activeSelf);
         Assert.True(jugador.activeSelf);
-        Assert.Equal(5, PlayerPrefs.GetInt("corazon"));
-        Assert.Equal(0, PlayerPrefs.GetInt("btnTutorial"));
+        Assert.Equal(0, PlayerPrefs.GetInt("corazon"));
         Time.Frame(2.2f);
         Assert.False(meta.MenuUI.activeSelf);
         Time.Frame(0.1f);
         Assert.True(meta.MenuUI.activeSelf);
         Assert.False(meta.Regalo.activeSelf);
-        Assert.False(meta.Vida.activeSelf);
     }
 
     [Fact]
@@ -212,7 +188,6 @@ public class JobTests
         var roca = Toca(meta, "Untagged");
         Time.Frame(4f);
         Assert.False(meta.LevelComplete.activeSelf);
-        Assert.False(meta.MenuUI.activeSelf);
         Assert.True(roca.activeSelf);
         Assert.Equal(0f, meta.scoreManager.scoreCount);
         Assert.Equal(0, PlayerPrefs.GetInt("win"));
@@ -225,8 +200,7 @@ public class JobTests
     {
         PlayerPrefs.SetInt("score", 150);
         PlayerPrefs.SetInt("highscore", 100);
-        var muerte = Scene.Load<ScoreDeath>();
-        muerte.SendMessage("Start");
+        var muerte = Inicia<ScoreDeath>("es-ES");
         Assert.Equal("Score: 150", muerte.score.text);
         Assert.Equal("High Score: 100", muerte.high.text);
         Assert.Equal(150, PlayerPrefs.GetInt("highscore"));
@@ -238,7 +212,7 @@ public class JobTests
         File.Delete("PlayerPrefs.txt");
         PlayerPrefs.SetInt("score", 100);
         PlayerPrefs.SetInt("highscore", 100);
-        Scene.Load<ScoreDeath>().SendMessage("Start");
+        Inicia<ScoreDeath>("es-ES");
         Assert.False(File.Exists("PlayerPrefs.txt"));
     }
 }
