@@ -12,12 +12,7 @@ Console.WriteLine($"Instructions: \"{instrucciones.instruccionIzquierda.text?.Re
 
 var nivel = Scene.Load<IdiomaNivel1>();
 var hud = Scene.Load<Informacion>();
-var meta = Scene.Load<LevelCompleteActivado>();
-meta.nivel = "nivel1";
-meta.EWActivarNivel = "epica1";
-meta.DesactivarNivel = 1;
-foreach (var oculto in new[] { meta.MenuUI, meta.Regalo, meta.Vida, meta.TextoLevelComplete, meta.TextoEpicWin })
-    oculto.SetActive(false);
+var meta = Escena.Nivel1();
 MonoBehaviour[] escena = { nivel, hud, meta };
 foreach (var script in escena) script.SendMessage("Start");
 foreach (var script in escena) script.SendMessage("Update");

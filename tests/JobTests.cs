@@ -106,12 +106,7 @@ public class JobTests
     {
         PlayerPrefs.SetInt("win", win);
         PlayerPrefs.SetInt("nivel1", epica);
-        var meta = Scene.Load<LevelCompleteActivado>();
-        meta.nivel = "nivel1";
-        meta.EWActivarNivel = "epica1";
-        meta.DesactivarNivel = 1;
-        foreach (var oculto in new[] { meta.MenuUI, meta.Regalo, meta.Vida, meta.TextoLevelComplete, meta.TextoEpicWin })
-            oculto.SetActive(false);
+        var meta = Escena.Nivel1();
         meta.SendMessage("Start");
         return meta;
     }
