@@ -23,23 +23,16 @@ public class JobTests
 
     // Instructions screen and level art by language
 
-    [Fact]
-    public void Instrucciones_en_espanol()
+    [Theory]
+    [InlineData("es-ES", "PRESIONE \nPARA \nVOLTEAR", "MANTENER \nPRESIONADO \nY SOLTAR")]
+    [InlineData("pt-BR", "PRESSIONE \nPARA \nVIRAR", "SEGURE \nE \nSOLTE")]
+    public void Instrucciones_en_espanol_y_portugues_con_el_sprite_espanol(string cultura, string izquierda, string derecha)
     {
-        var pantalla = Inicia<IdiomaInstrucion>("es-ES");
-        Assert.Equal("PRESIONE \nPARA \nVOLTEAR", pantalla.instruccionIzquierda.text);
-        Assert.Equal("MANTENER \nPRESIONADO \nY SOLTAR", pantalla.instruccionDerecha.text);
+        var pantalla = Inicia<IdiomaInstrucion>(cultura);
+        Assert.Equal(izquierda, pantalla.instruccionIzquierda.text);
+        Assert.Equal(derecha, pantalla.instruccionDerecha.text);
         Assert.Same(pantalla.spanish1, pantalla.Presionar.sprite);
         Assert.Same(pantalla.spanish1, pantalla.MantenerPresionado.sprite);
-    }
-
-    [Fact]
-    public void Instrucciones_en_portugues_con_el_sprite_espanol()
-    {
-        var pantalla = Inicia<IdiomaInstrucion>("pt-BR");
-        Assert.Equal("PRESSIONE \nPARA \nVIRAR", pantalla.instruccionIzquierda.text);
-        Assert.Equal("SEGURE \nE \nSOLTE", pantalla.instruccionDerecha.text);
-        Assert.Same(pantalla.spanish1, pantalla.Presionar.sprite);
     }
 
     [Fact]
