@@ -184,13 +184,13 @@ public class JobTests
     // Death screen
 
     [Fact]
-    public void Muerte_guarda_el_nuevo_record_y_muestra_el_anterior()
+    public void Muerte_guarda_y_muestra_el_nuevo_record()
     {
         PlayerPrefs.SetInt("score", 150);
         PlayerPrefs.SetInt("highscore", 100);
         var muerte = Inicia<ScoreDeath>("es-ES");
         Assert.Equal("Score: 150", muerte.score.text);
-        Assert.Equal("High Score: 100", muerte.high.text);
+        Assert.Equal("High Score: 150", muerte.high.text);
         Assert.Equal(150, PlayerPrefs.GetInt("highscore"));
     }
 

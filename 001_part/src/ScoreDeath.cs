@@ -10,11 +10,9 @@ public class ScoreDeath :  MonoBehaviour{
 	   public Text high;
 		public virtual void Start() {
 		currentscore = PlayerPrefs.GetInt("score");
-		// The label is set from the value read before saving, so a new best score shows the old
-		// high score on this screen.
 		highscore = PlayerPrefs.GetInt("highscore");
 		score.text = "Score: "+currentscore ;
-		high.text = "High Score: "+highscore;
+		high.text = "High Score: "+Math.Max(currentscore, highscore);
 		
 		// Ties are not saved.
 		if(currentscore>highscore ){
